@@ -25,7 +25,7 @@ namespace ZeroEncrypter4
 			// After splitting on "\n", every line except the last still ends in "\r". This strips
 			// that last character so the Join below does not double it.
 			for (byte t = 0; t < tmpLst.Count; t ++) {
-				if (tmpLst[t].IndexOf(chr) > 0) {
+				if (tmpLst[t].IndexOf(chr) >= 0) {
 					tmpLst[t] = tmpLst[t].Substring(0, tmpLst[t].Length - 1);
 				}
 			}
@@ -318,6 +318,10 @@ namespace ZeroEncrypter4
 
 		}
 
+		private void btnCloseClick (object sender, EventArgs e) {
+			Close();
+		}
+
 		#region OptsPanelOptions
 
 		private void btnLicenceClick (object sender, EventArgs e) {
@@ -332,9 +336,9 @@ namespace ZeroEncrypter4
 			if (licenDia.ShowDialog() == DialogResult.OK) {
 
 				licenseChanged = true;
-				// Splits at the last backslash into folder and file name. For example,
-				// "D:\keys\main.rot" gives "D:\keys" and "main.rot".
-				fnIndex = licenDia.FileName.LastIndexOf("\\");
+				// Splits at the last directory separator into folder and file name. For example,
+				// "/home/user/keys/main.rot" gives "/home/user/keys" and "main.rot".
+				fnIndex = licenDia.FileName.LastIndexOf(Path.DirectorySeparatorChar);
 				txtLicense.Text = licenDia.FileName;
 				// With the caret at the end, the file name stays in view when the path is longer
 				// than the box.

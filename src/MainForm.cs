@@ -440,7 +440,7 @@ namespace ZeroEncrypter4 {
             this.chkSystem.Checked = useSystem;
             this.chkOffset.Checked = useOffset;
             if ((this.drumPath.Length > 0) && Directory.Exists(this.drumPath)) {
-                this.txtLicense.Text = this.drumPath + @"\" + this.drumFile;
+                this.txtLicense.Text = this.drumPath + Path.DirectorySeparatorChar + this.drumFile;
             } else {
                 this.txtLicense.Text = this.drumFile;
             }
