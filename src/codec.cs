@@ -134,7 +134,7 @@ namespace ZeroEncrypter4
 			try {
 				using (BinaryReader reader = new BinaryReader(File.Open(targetFile, FileMode.Open, FileAccess.Read))) {
 
-					bool quick = decSize >= headerLen && reader.ReadByte() == 1;
+					bool quick = decSize >= headerLen && reader.ReadByte() != 0;
 					byte[] stored = reader.ReadBytes(10);
 					long size = decSize >= headerLen ? reader.ReadInt64() : -1;
 
