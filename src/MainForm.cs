@@ -2,6 +2,7 @@ namespace ZeroEncrypter4 {
     using System;
     using System.ComponentModel;
     using System.IO;
+    using System.Text;
     using System.Threading;
     using System.Timers;
     using System.Windows.Forms;
@@ -417,18 +418,9 @@ namespace ZeroEncrypter4 {
                     this.encod.offString = this.encod.offString + this.encod.passChars.Substring(this.encod.offBytes[index], 1);
                 }
             }
-            this.encod.savePath = "";
-            this.drumPath = "";
-            this.drumFile = "";
-            for (index = 0; index < bytes[15]; index++) {
-                this.encod.savePath = this.encod.savePath + ((char)bytes[index + 0x12]);
-            }
-            for (index = 0; index < bytes[0x10]; index++) {
-                this.drumPath = this.drumPath + ((char)bytes[index + 0x111]);
-            }
-            for (index = 0; index < bytes[0x11]; index++) {
-                this.drumFile = this.drumFile + ((char)bytes[index + 0x210]);
-            }
+            this.encod.savePath = configText(bytes, 0x12, bytes[15]);
+            this.drumPath = configText(bytes, 0x111, bytes[0x10]);
+            this.drumFile = configText(bytes, 0x210, bytes[0x11]);
             if (!Directory.Exists(this.encod.savePath)) {
                 this.encod.savePath = "";
             }
@@ -446,6 +438,16 @@ namespace ZeroEncrypter4 {
             }
             this.txtLicense.SelectionStart = this.txtLicense.Text.Length;
             this.saveToText.Text = this.encod.savePath;
+        }
+
+        // Paths are kept as UTF-8. A config written with one byte per character (Latin-1) is
+        // not valid UTF-8 when it holds accented letters, and is read the old way.
+        private static string configText(byte[] bytes, int start, int length) {
+            try {
+                return new UTF8Encoding(false, true).GetString(bytes, start, length);
+            } catch (DecoderFallbackException) {
+                return Encoding.GetEncoding("iso-8859-1").GetString(bytes, start, length);
+            }
         }
 
         private void readDrum() {
@@ -587,23 +589,26 @@ namespace ZeroEncrypter4 {
                     bytes[index + 5] = 0x41;
                 }
             }
-            bytes[15] = Convert.ToByte(this.encod.savePath.Length);
-            bytes[0x10] = Convert.ToByte(this.drumPath.Length);
-            bytes[0x11] = Convert.ToByte(this.drumFile.Length);
+            byte[] savePathBytes = Encoding.UTF8.GetBytes(this.encod.savePath);
+            byte[] drumPathBytes = Encoding.UTF8.GetBytes(this.drumPath);
+            byte[] drumFileBytes = Encoding.UTF8.GetBytes(this.drumFile);
+            bytes[15] = Convert.ToByte(savePathBytes.Length);
+            bytes[0x10] = Convert.ToByte(drumPathBytes.Length);
+            bytes[0x11] = Convert.ToByte(drumFileBytes.Length);
             for (index = 0; index < bytes[15]; index++) {
-                bytes[index + 0x12] = Convert.ToByte(this.encod.savePath[index]);
+                bytes[index + 0x12] = savePathBytes[index];
             }
             for (index = bytes[15]; index < 0xff; index++) {
                 bytes[index + 0x12] = Convert.ToByte(this.encod.rnd(0x100));
             }
             for (index = 0; index < bytes[0x10]; index++) {
-                bytes[index + 0x111] = Convert.ToByte(this.drumPath[index]);
+                bytes[index + 0x111] = drumPathBytes[index];
             }
             for (index = bytes[0x10]; index < 0xff; index++) {
                 bytes[index + 0x111] = Convert.ToByte(this.encod.rnd(0x100));
             }
             for (index = 0; index < bytes[0x11]; index++) {
-                bytes[index + 0x210] = Convert.ToByte(this.drumFile[index]);
+                bytes[index + 0x210] = drumFileBytes[index];
             }
             for (index = bytes[0x11]; index < 0xff; index++) {
                 bytes[index + 0x210] = Convert.ToByte(this.encod.rnd(0x100));

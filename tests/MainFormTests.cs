@@ -45,6 +45,22 @@ namespace ZeroEncrypter4.Tests
 		}
 
 		[Fact]
+		public void SaveFolderNamedInAnotherScriptIsKeptForTheNextStart () {
+			using (TempFolder folder = new TempFolder()) {
+				string target = Directory.CreateDirectory(Path.Combine(folder.Path, "Папка")).FullName;
+				using (MainForm form = Shown()) {
+					Get<codec>(form, "encod").savePath = target;
+					Click(form, "btnOptions");
+					Click(form, "btnOffRan");
+					Click(form, "btnSConfig");
+				}
+				using (MainForm form = new MainForm()) {
+					Assert.Equal(target, Get<TextBox>(form, "saveToText").Text);
+				}
+			}
+		}
+
+		[Fact]
 		public void CancelBringsBackTheSavedValues () {
 			using (new TempFolder())
 			using (MainForm form = Shown()) {
