@@ -8,7 +8,7 @@ namespace ZeroEncrypter4
 	{
 		private void InitializeComponent () {
 			this.txtConsole = new TextBox();
-			this.progress0 = new ProgressBar();
+			this.progressBar = new ProgressBar();
 			this.txtProgress = new TextBox();
 			this.dispLic = new Label();
 			this.btnEncode = new Button();
@@ -47,11 +47,11 @@ namespace ZeroEncrypter4
 			this.txtConsole.ScrollBars = ScrollBars.Vertical;
 			this.txtConsole.Size = new Size(576, 410);
 			//
-			// progress0
+			// progressBar
 			//
-			this.progress0.Location = new Point(12, 430);
-			this.progress0.Maximum = 100;
-			this.progress0.Size = new Size(576, 20);
+			this.progressBar.Location = new Point(12, 430);
+			this.progressBar.Maximum = 100;
+			this.progressBar.Size = new Size(576, 20);
 			//
 			// txtProgress
 			//
@@ -473,7 +473,7 @@ namespace ZeroEncrypter4
 			this.ClientSize = new Size(600, 560);
 			this.Controls.Add(this.pnlOptions);
 			this.Controls.Add(this.txtConsole);
-			this.Controls.Add(this.progress0);
+			this.Controls.Add(this.progressBar);
 			this.Controls.Add(this.txtProgress);
 			this.Controls.Add(this.dispLic);
 			this.Controls.Add(this.btnEncode);

@@ -129,17 +129,17 @@ namespace ZeroEncrypter4
 					btnQuick.Enabled = false;
 					btnClose.Enabled = false;
 
-					progBar.AutoReset = true;
+					progressTimer.AutoReset = true;
 					timeElapsed = 0;
 					timeRemaining = 0;
 
-					progBar.Elapsed += new ElapsedEventHandler(progress);
+					progressTimer.Elapsed += new ElapsedEventHandler(progress);
 					// pMode picks the completion message in progress: 0 for encrypt, 1 for
 					// decrypt.
 					pMode = 0;
 					console("Encrypting " + encod.targetFile);
 
-					progBar.Start();
+					progressTimer.Start();
 					eThread.Start();
 
 				} else {
@@ -159,7 +159,7 @@ namespace ZeroEncrypter4
 		private void progress (object sender, ElapsedEventArgs e) {
 
 			float timeVar = 0;
-			progress0.Value = Convert.ToInt32(encod.progress);
+			progressBar.Value = Convert.ToInt32(encod.progress);
 
 			// The run ends on passing 99 or on any nonzero error code. That is why both click
 			// handlers reset errorCode to 0 before starting.
@@ -215,8 +215,8 @@ namespace ZeroEncrypter4
 				// The handler is added again on every start, so it has to come off here. Otherwise
 				// the next run would call progress more than once per tick. A new delegate for the
 				// same method and instance compares equal, so this removes the one that was added.
-				progBar.Elapsed -= new ElapsedEventHandler(progress);
-				progBar.Stop();
+				progressTimer.Elapsed -= new ElapsedEventHandler(progress);
+				progressTimer.Stop();
 				// The final line forces remaining time to 0, since no estimate is worked out on
 				// the closing tick.
 				txtProgress.Text = "Time Elapsed: " + Convert.ToString(timeElapsed) + "s | Time Remaining: 0s";
@@ -286,15 +286,15 @@ namespace ZeroEncrypter4
 				btnQuick.Enabled = false;
 				btnClose.Enabled = false;
 
-				progBar.AutoReset = true;
+				progressTimer.AutoReset = true;
 				timeElapsed = 0;
 				timeRemaining = 0;
 
-				progBar.Elapsed += new ElapsedEventHandler(progress);
+				progressTimer.Elapsed += new ElapsedEventHandler(progress);
 				pMode = 1;
 				console("Decrypting " + encod.targetFile);
 
-				progBar.Start();
+				progressTimer.Start();
 				eThread.Start();
 
 			}
@@ -473,9 +473,9 @@ namespace ZeroEncrypter4
 			console("Operation halted!");
 
 			// Removing the handler keeps the next run from getting two calls per tick.
-			progBar.Elapsed -= new ElapsedEventHandler(progress);
-			progBar.Stop();
-			progress0.Value = 0;
+			progressTimer.Elapsed -= new ElapsedEventHandler(progress);
+			progressTimer.Stop();
+			progressBar.Value = 0;
 			// File.Delete does not throw when the file is missing, so this also covers a cancel
 			// before anything was written.
 			File.Delete(encod.optFile);

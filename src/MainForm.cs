@@ -21,7 +21,7 @@ namespace ZeroEncrypter4 {
         private string newDrumFile = "";
         private uint timeElapsed = 0;
         private uint timeRemaining = 0;
-        private System.Timers.Timer progBar = new System.Timers.Timer(1000.0);
+        private System.Timers.Timer progressTimer = new System.Timers.Timer(1000.0);
         private Label labInfo;
         private Button btnHelp;
         private TextBox txtProgress;
@@ -304,7 +304,7 @@ namespace ZeroEncrypter4 {
         private Label label1;
         private CheckBox chkSystem;
         private Panel pnlOptions;
-        private ProgressBar progress0;
+        private ProgressBar progressBar;
         private TextBox saveToText;
         private Button btnSaveTo;
         private Button btnOptions;
