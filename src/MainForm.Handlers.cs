@@ -18,14 +18,12 @@ namespace ZeroEncrypter4
 		private void console (string msg) {
 
 			string tmpStr = txtConsole.Text;
-			char chr = Convert.ToChar("\r");
-			char chr2 = Convert.ToChar("\n");
-			List<string> tmpLst = new List<string>(tmpStr.Split(chr2));
+			List<string> tmpLst = new List<string>(tmpStr.Split('\n'));
 
 			// After splitting on "\n", every line except the last still ends in "\r". This strips
 			// that last character so the Join below does not double it.
 			for (byte t = 0; t < tmpLst.Count; t ++) {
-				if (tmpLst[t].IndexOf(chr) >= 0) {
+				if (tmpLst[t].IndexOf('\r') >= 0) {
 					tmpLst[t] = tmpLst[t].Substring(0, tmpLst[t].Length - 1);
 				}
 			}
@@ -95,8 +93,6 @@ namespace ZeroEncrypter4
 		private void btnEncodeClick (object sender, EventArgs e) {
 
 			long fsize = 0;
-			byte[] hBytes = new byte[5];
-			short[] numArray = new short[4];
 			OpenFileDialog ofd = new OpenFileDialog();
 
 			ofd.Title = "Select a file to encrypt...";
@@ -108,7 +104,7 @@ namespace ZeroEncrypter4
 				// the last run must be cleared before starting.
 				encod.errorCode = 0;
 				FileInfo thisFile = new FileInfo(ofd.FileName);
-				fsize = Convert.ToInt64(thisFile.Length);
+				fsize = thisFile.Length;
 
 				// Accepts sizes from 1 byte up to one byte under 2 GiB (2^31 = 2147483648). Empty
 				// files and anything larger get a message instead.
@@ -159,7 +155,7 @@ namespace ZeroEncrypter4
 		private void progress (object sender, ElapsedEventArgs e) {
 
 			float timeVar = 0;
-			progressBar.Value = Convert.ToInt32(encod.progress);
+			progressBar.Value = encod.progress;
 
 			// The run ends on passing 99 or on any nonzero error code. That is why both click
 			// handlers reset errorCode to 0 before starting.
@@ -255,8 +251,6 @@ namespace ZeroEncrypter4
 
 		private void btnDecodeClick (object sender, EventArgs e) {
 
-			byte[] hBytes = new byte[5];
-			short[] numArray = new short[4];
 			long fsize = 0;
 			OpenFileDialog ofd = new OpenFileDialog();
 
@@ -268,7 +262,7 @@ namespace ZeroEncrypter4
 
 				encod.errorCode = 0;
 				FileInfo thisFile = new FileInfo(ofd.FileName);
-				fsize = Convert.ToInt64(thisFile.Length);
+				fsize = thisFile.Length;
 				encod.targetFile = ofd.FileName;
 				// Cleared so that the first tick of progress does not show the previous run's
 				// message.

@@ -381,7 +381,7 @@ namespace ZeroEncrypter4 {
                     uint length = (uint)reader.BaseStream.Length;
                     if (length == 0x30f) {
                         while (index < length) {
-                            bytes[index] = Convert.ToByte((int)(0xff - reader.ReadByte()));
+                            bytes[index] = Convert.ToByte(0xff - reader.ReadByte());
                             index++;
                         }
                     }
@@ -396,7 +396,7 @@ namespace ZeroEncrypter4 {
                 using (BinaryWriter writer = new BinaryWriter(File.Open(this.configFile, FileMode.Create))) {
                     index = 0;
                     foreach (byte value in defaultConfig) {
-                        bytes[index] = Convert.ToByte((int)(0xff - value));
+                        bytes[index] = Convert.ToByte(0xff - value);
                         writer.Write(value);
                         index++;
                     }
@@ -614,7 +614,7 @@ namespace ZeroEncrypter4 {
                 bytes[index + 0x210] = Convert.ToByte(this.encod.rnd(0x100));
             }
             for (index = 0; index < 0x30f; index++) {
-                bytes[index] = Convert.ToByte((int)(0xff - bytes[index]));
+                bytes[index] = Convert.ToByte(0xff - bytes[index]);
             }
             using (BinaryWriter writer = new BinaryWriter(File.Open(this.configFile, FileMode.Create)))
                 writer.Write(bytes);
